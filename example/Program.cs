@@ -26,7 +26,7 @@ public static class Host
 	}
 
 	/// <summary>
-	/// A button's method name calls it on the scene's script, "escape" holds the Escape key,
+	/// A button's method name calls it on the scene's script, "escape" presses the Escape key,
 	/// "pref KEY VALUE" saves an int; each then runs one frame. "wait N" runs N frames of a second.
 	/// </summary>
 	public static string Line (string line)
@@ -40,11 +40,14 @@ public static class Host
 		if (words [0] == "pref")
 			PlayerPrefs.SetInt (words [1], int.Parse (words [2]));
 		else if (words [0] == "escape")
-			Input.keyHeld = KeyCode.Escape;
+			Input.keyDown = KeyCode.Escape;
 		else
 			script?.SendMessage (words [0]);
 		Frame (0);
-		Input.keyHeld = null;
+		Input.keyDown = null;
+		// "escape N" holds Escape on for N frames in all.
+		for (int frame = words [0] == "escape" && words.Length > 1 ? int.Parse (words [1]) : 1; frame > 1; frame--)
+			Frame (0);
 		return Status ();
 	}
 

@@ -19,7 +19,7 @@ public class ModeSelection : MonoBehaviour
 		StoryLevels.levelNo = 0;
 		AttackLevels.levelNo = 0;
 		ADManager.HideNativeBanner ("Large");
-		ADManager.HideNativeBanner ("Large");
+		ADManager.HideNativeBanner ("Large2");
 		ADManager.ShowBanner (1);
 		ADManager.ShowNativeBanner_Small (280, 80, 3, "Small");
 		ADManager.ShowNativeBanner_Small2 (280, 80, 9, "Small2");
@@ -28,7 +28,7 @@ public class ModeSelection : MonoBehaviour
 	void Update ()
 	{
 		//Do something when the back button is pressed
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{ 
 			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 

@@ -43,7 +43,7 @@ public class StoryLevels : MonoBehaviour {
 				Time.timeScale = 1;
 				ausioSource = GameObject.Find ("Click");
 				ADManager.HideNativeBanner ("Large");
-				ADManager.HideNativeBanner ("Large");
+				ADManager.HideNativeBanner ("Large2");
 				ADManager.ShowBanner (1);
 				ADManager.ShowNativeBanner_Small (280, 80, 3, "Small");
 				ADManager.ShowNativeBanner_Small2 (280, 80, 9, "Small2");
@@ -64,7 +64,7 @@ public class StoryLevels : MonoBehaviour {
 		void Update()
 		{
 //Do something when the back button is pressed
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 

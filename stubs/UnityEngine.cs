@@ -168,13 +168,13 @@ namespace UnityEngine
 	public static class Input
 	{
 		/// <summary>
-		/// The key that the host holds down this frame, if any.
+		/// The key that the host pressed down this frame, if any; held on, it is not down again.
 		/// </summary>
-		public static KeyCode? keyHeld;
+		public static KeyCode? keyDown;
 
-		public static bool GetKey (KeyCode key)
+		public static bool GetKeyDown (KeyCode key)
 		{
-			return keyHeld == key;
+			return keyDown == key;
 		}
 	}
 }

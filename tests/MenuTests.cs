@@ -57,7 +57,8 @@ public class MenuTests
 		Assert.Equal ("ModeSelection", Host.scene);
 		Assert.Equal (++backPresses, ADManager.backPresses);
 		Host.Line ("story");
-		Host.Line ("escape");
+		// Held on into the mode menu, Escape does not leave it too.
+		Host.Line ("escape 2");
 		Assert.Equal ("ModeSelection", Host.scene);
 	}
 
